@@ -1,0 +1,26 @@
+using System;
+using System.ComponentModel;
+using Zalvotia.Ics.StaffManagement.Constants;
+using Volo.Abp.Application.Dtos;
+
+namespace Zalvotia.Ics.StaffManagement.BaseInfo.Dtos
+{
+    /// <summary>
+    /// 证件类型 查询请求数据传输对象
+    /// </summary>
+    [Serializable]
+    public class HasCardCategoryGetListInput : PagedAndSortedResultRequestDto
+    {
+        /// <summary>
+        /// 名称
+        /// </summary>
+        [DisplayName("HasCardCategoryName")]
+        public string Name { get; set; }
+        
+        /// <summary>
+        /// 编号
+        /// </summary>
+        [DisplayName("HasCardCategoryNo")]
+        public string No { get; set; }
+    }
+}
