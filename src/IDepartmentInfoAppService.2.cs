@@ -10,7 +10,7 @@ namespace Zalvotia.Ics.StaffManagement.BaseInfo
     /// CRUD contract for departments, keyed by Guid; paging and filtering come from
     /// DepartmentInfoGetListInput.
     /// </summary>
-    public interface IDepartmentInfoAppService : ICrudAppService<
+    public partial interface IDepartmentInfoAppService : ICrudAppService<
         DepartmentInfoDto,
         Guid,
         DepartmentInfoGetListInput,

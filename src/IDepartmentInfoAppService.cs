@@ -11,7 +11,7 @@ namespace Zalvotia.Ics.StaffManagement.BaseInfo
     /// <summary>
     /// 部门信息管理 抽象接口
     /// </summary>
-    public interface IDepartmentInfoAppService : ICrudAppService<DepartmentInfoDto, Guid, DepartmentInfoGetListInput, CreateDepartmentInfoDto, UpdateDepartmentInfoDto>
+    public partial interface IDepartmentInfoAppService : ICrudAppService<DepartmentInfoDto, Guid, DepartmentInfoGetListInput, CreateDepartmentInfoDto, UpdateDepartmentInfoDto>
     {
         /// <summary>
         /// 获取所有，不分页

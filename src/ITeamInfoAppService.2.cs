@@ -9,15 +9,13 @@ namespace Zalvotia.Ics.StaffManagement.BaseInfo
     /// <summary>
     /// CRUD contract for teams, plus assigning a team's work area and its staff.
     /// </summary>
-    public interface ITeamInfoAppService : ICrudAppService<
+    public partial interface ITeamInfoAppService : ICrudAppService<
         TeamInfoDto,
         Guid,
         TeamInfoGetListInput,
         CreateTeamInfoDto,
         UpdateTeamInfoDto>
     {
-        Task<ListResultDto<TeamInfoDto>> GetAllListAsync();
-
         /// <summary>
         /// Lists only teams assigned to the given work area.
         /// </summary>

@@ -10,7 +10,7 @@ namespace Zalvotia.Ics.StaffManagement.BaseInfo
     /// <summary>
     /// 班组信息管理 抽象接口
     /// </summary>
-    public interface ITeamInfoAppService : 
+    public partial interface ITeamInfoAppService : 
         ICrudAppService<TeamInfoDto, Guid, TeamInfoGetListInput, CreateTeamInfoDto, UpdateTeamInfoDto>
     {
         /// <summary>
