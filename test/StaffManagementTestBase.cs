@@ -21,6 +21,7 @@ public abstract class StaffManagementTestBase : IDisposable
                 {
                     ["ConnectionStrings:Default"] = $"Data Source={_databasePath}",
                     ["Abp:Telemetry:IsEnabled"] = "false",
+                    ["Settings:SiteName"] = "一号工地",
                 }).Build()));
         _application.Initialize();
     }
