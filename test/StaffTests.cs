@@ -14,10 +14,7 @@ public class StaffTests : StaffManagementTestBase
         var category = await Get<IDepartmentCategoryAppService>().CreateAsync(new CreateDepartmentCategoryDto { Name = "施工部门", No = "SG" });
         var department = await Get<IDepartmentInfoAppService>().CreateAsync(
             new CreateDepartmentInfoDto { DepartmentCategoryId = category.Id, CompanyInfoId = Guid.NewGuid(), Name = "土建部", No = "TJ" });
-        var dbContext = Get<StaffManagementDbContext>();
-        var team = new TeamInfo { Id = Guid.NewGuid(), Name = "钢筋班", CreationTime = DateTime.Now };
-        dbContext.TeamInfos.Add(team);
-        await dbContext.SaveChangesAsync();
+        var team = await Get<ITeamInfoAppService>().CreateAsync(new CreateTeamInfoDto { Name = "钢筋班" });
         var card = await Get<IHasCardCategoryAppService>().CreateAsync(new CreateHasCardCategoryDto { Name = "特种作业证", No = "TZ" });
         return (department, team.Id, card);
     }
