@@ -17,17 +17,17 @@ namespace Zalvotia.Ics.StaffManagement.Features
 
             // Parent switch, visible to clients and available to the host. The two sub-features
             // below hang under it.
-            var safeInfo = group.AddFeature("StaffManagement.Safe.Info", "false",
+            var safeInfo = group.AddFeature(StaffManagementFeatures.SafeInfo, "false",
                 L("Feature:StaffManagement.Safe.Info"), null, new ToggleStringValueType(), true,
                 true);
             
             // Sub-features are visible to clients but, unlike the parent, not available to the
             // host.
-            safeInfo.CreateChild("StaffManagement.Safe.TeamTraining", "false",
+            safeInfo.CreateChild(StaffManagementFeatures.TeamTraining, "false",
                 L("Feature:StaffManagement.Safe.TeamTraining"), null,
                 new ToggleStringValueType()
                 , true, false);
-            safeInfo.CreateChild("StaffManagement.Safe.TchDisc", "false",
+            safeInfo.CreateChild(StaffManagementFeatures.TchDisc, "false",
                 L("Feature:StaffManagement.Safe.TchDisc"), null,
                 new ToggleStringValueType()
                 , true, false);
